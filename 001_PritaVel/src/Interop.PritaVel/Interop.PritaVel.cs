@@ -375,6 +375,32 @@ namespace PritaVel {
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.GuidAttribute("D472AD1E-8449-11D2-98D8-00105A47FA80")]
     public class BOPOSSDIClass : PritaVel.IBOPOSSDI,PritaVel.BOPOSSDI,PritaVel._IBOPOSSDIEvents_Event {
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        public virtual extern short CommPort {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;}
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        public virtual extern string CommSettings {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        public virtual extern string DisplayText {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        public virtual extern string PrintText {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        public virtual extern string Timestamp {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
+        public virtual extern string CardData {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
+        public virtual extern string LoyaltyInfo {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;}
+        [System.Runtime.InteropServices.DispIdAttribute(8)]
+        public virtual extern string ManualCardData {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;}
+        [System.Runtime.InteropServices.DispIdAttribute(9)]
+        public virtual extern int LastError {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(10)]
+        public virtual extern int LocalMode {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(11)]
+        public virtual extern int Active {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(12)]
+        public virtual extern string Version {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(13)]
+        public virtual extern string VendorInfo {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;}
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(14)]
         public virtual extern int Open();
@@ -402,6 +428,8 @@ namespace PritaVel {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(22)]
         public virtual extern int DeviceAttribute([System.Runtime.InteropServices.In()] short OP2,[System.Runtime.InteropServices.In()][System.Runtime.InteropServices.Optional()][System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object OperID);
+        [System.Runtime.InteropServices.DispIdAttribute(23)]
+        public virtual extern string ExpiryDate {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;}
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(24)]
         public virtual extern int Authorisation([System.Runtime.InteropServices.In()] int Amount,[System.Runtime.InteropServices.In()][System.Runtime.InteropServices.Optional()][System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object OperID);
@@ -414,6 +442,26 @@ namespace PritaVel {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(27)]
         public virtual extern int Capture([System.Runtime.InteropServices.In()] int Amount,[System.Runtime.InteropServices.In()][System.Runtime.InteropServices.Optional()][System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object OperID);
+        [System.Runtime.InteropServices.DispIdAttribute(28)]
+        public virtual extern string PrintLine {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(29)]
+        public virtual extern string AuthorisationOutput {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(30)]
+        public virtual extern string AuthorisationInput {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;}
+        [System.Runtime.InteropServices.DispIdAttribute(31)]
+        public virtual extern short PrinterWidth {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;}
+        [System.Runtime.InteropServices.DispIdAttribute(32)]
+        public virtual extern short PrintSignature {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(33)]
+        public virtual extern int VerificationMethod {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(34)]
+        public virtual extern int BackupSolution {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(35)]
+        public virtual extern int LocalModeResult {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(36)]
+        public virtual extern int LocalModeIssuer {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(37)]
+        public virtual extern string SessionNumber {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(38)]
         public virtual extern int BOpen();
@@ -423,20 +471,66 @@ namespace PritaVel {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(40)]
         public virtual extern int BReturn([System.Runtime.InteropServices.In()] int Amount,[System.Runtime.InteropServices.In()][System.Runtime.InteropServices.Optional()][System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object OperID);
+        [System.Runtime.InteropServices.DispIdAttribute(41)]
+        public virtual extern string OperID {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;}
+        [System.Runtime.InteropServices.DispIdAttribute(42)]
+        public virtual extern short MaxPrintSize {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;}
+        [System.Runtime.InteropServices.DispIdAttribute(43)]
+        public virtual extern string SendData {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(44)]
+        public virtual extern short CountryCode {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;}
+        [System.Runtime.InteropServices.DispIdAttribute(45)]
+        public virtual extern short SendDataResponse {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;}
+        [System.Runtime.InteropServices.DispIdAttribute(46)]
+        public virtual extern short SystemStatus {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(47)]
+        public virtual extern short DisableBoposDialog {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;}
+        [System.Runtime.InteropServices.DispIdAttribute(48)]
+        public virtual extern short CardStatus {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(49)]
+        public virtual extern short LastStatus {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(50)]
+        public virtual extern short CardReadStatus {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(51)]
+        public virtual extern string PinKeys {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(52)]
+        public virtual extern string CVC {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;}
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(53)]
         public virtual extern int Balance([System.Runtime.InteropServices.In()][System.Runtime.InteropServices.Optional()][System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object OperID);
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(54)]
         public virtual extern int Deposit([System.Runtime.InteropServices.In()] int Amount,[System.Runtime.InteropServices.In()][System.Runtime.InteropServices.Optional()][System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object OperID);
+        [System.Runtime.InteropServices.DispIdAttribute(55)]
+        public virtual extern string TerminalID {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;}
+        [System.Runtime.InteropServices.DispIdAttribute(56)]
+        public virtual extern string Term_sw_version {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(57)]
+        public virtual extern short ECR_Cutter {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;}
+        [System.Runtime.InteropServices.DispIdAttribute(58)]
+        public virtual extern string Site {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(59)]
         public virtual extern int SendB2B([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object buffer,ref int len);
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(60)]
         public virtual extern int RecvB2B([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object buffer,ref int len);
+        [System.Runtime.InteropServices.DispIdAttribute(61)]
+        public virtual extern string StanAuth {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
+        [System.Runtime.InteropServices.DispIdAttribute(62)]
+        public virtual extern int TotalAmount {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;}
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(63)]
         public virtual extern int InternalCardText([System.Runtime.InteropServices.In()][System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string szText,[System.Runtime.InteropServices.In()] int timeLimit);
+        [System.Runtime.InteropServices.DispIdAttribute(64)]
+        public virtual extern string FilePath {[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;}
+        public virtual extern event _IBOPOSSDIEvents_OnLocalModeEventHandler OnLocalMode;
+        public virtual extern event _IBOPOSSDIEvents_OnDisplayTextEventHandler OnDisplayText;
+        public virtual extern event _IBOPOSSDIEvents_OnStatusEventHandler OnStatus;
+        public virtual extern event _IBOPOSSDIEvents_OnPrinterTextEventHandler OnPrinterText;
+        public virtual extern event _IBOPOSSDIEvents_OnErrorEventHandler OnError;
+        public virtual extern event _IBOPOSSDIEvents_OnStatus2EventHandler OnStatus2;
+        public virtual extern event _IBOPOSSDIEvents_OnLocalMode2EventHandler OnLocalMode2;
+        public virtual extern event _IBOPOSSDIEvents_OnRecvB2BEventHandler OnRecvB2B;
     }
 }

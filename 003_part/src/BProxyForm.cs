@@ -13,6 +13,7 @@ using System.Windows.Forms;
         bool isReady;
         int Result;
         String PrinterText;
+        String BoposFolder = System.Configuration.ConfigurationManager.AppSettings["BoposFolder"];
         private System.Windows.Forms.Button btAvst;
         private System.Windows.Forms.NotifyIcon notifyIcon;
         private System.Windows.Forms.ContextMenu contextMenu;
@@ -102,7 +103,7 @@ using System.Windows.Forms;
 			this.Watcher.EnableRaisingEvents = true;
 			this.Watcher.Filter = "*.rq";
 			this.Watcher.NotifyFilter = System.IO.NotifyFilters.Attributes;
-			this.Watcher.Path = "C:\\bopos";
+			this.Watcher.Path = BoposFolder;
 			this.Watcher.SynchronizingObject = this;
 			this.Watcher.Changed += new System.IO.FileSystemEventHandler(this.Watcher_Changed);
 			// 
@@ -249,6 +250,7 @@ using System.Windows.Forms;
                 {
                     MessageBox.Show("Unknown command in command file!");
                     Application.Exit();
+                    return;
                 }
                 
                 while (isWorking)
@@ -258,12 +260,12 @@ using System.Windows.Forms;
                 }
                 break;
             }
-            if (File.Exists("c:\\bopos\\result.res"))
+            if (File.Exists(Path.Combine(BoposFolder, "result.res")))
             {
                 MessageBox.Show("Result file already exists, out of sync!");
                 Application.Exit();
             }
-            StreamWriter SW = File.CreateText("c:\\bopos\\result.res");
+            StreamWriter SW = File.CreateText(Path.Combine(BoposFolder, "result.res"));
             SW.WriteLine(Result.ToString() + (PrinterText.Length > 0 ? ";" : "") + PrinterText);
             SW.Close();
             File.Delete(filename);
@@ -366,17 +368,17 @@ using System.Windows.Forms;
 
 		public void RyddFiler()
 		{
-            if (File.Exists("c:\\bopos\\command.rq"))
+            if (File.Exists(Path.Combine(BoposFolder, "command.rq")))
             {
-                File.Delete("c:\\bopos\\command.rq");
+                File.Delete(Path.Combine(BoposFolder, "command.rq"));
             }
-            if (File.Exists("c:\\bopos\\command.tmp"))
+            if (File.Exists(Path.Combine(BoposFolder, "command.tmp")))
             {
-                File.Delete("c:\\bopos\\command.tmp");
+                File.Delete(Path.Combine(BoposFolder, "command.tmp"));
             }
-            if (File.Exists("c:\\bopos\\result.res"))
+            if (File.Exists(Path.Combine(BoposFolder, "result.res")))
             {
-                File.Delete("c:\\bopos\\result.res");
+                File.Delete(Path.Combine(BoposFolder, "result.res"));
             }
 		}
 

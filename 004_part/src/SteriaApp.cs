@@ -69,6 +69,15 @@ namespace SteriaApp
 			GC.KeepAlive(m);
 		}
 
+		public SteriaApp()
+		{
+			InitializeComponent();
+			RyddFiler();
+			steria = new SteriaPayApiClass();
+			steria.OnSteriaReturn += new SteriaPayApiEventHandler(SteriaReturn);
+			steria.OnSteriaStatus += new SteriaPayApiEventHandler(SteriaStatus);
+		}
+
 		protected override void Dispose( bool disposing )
 		{
 			if ( disposing )

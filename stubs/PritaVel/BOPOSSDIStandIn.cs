@@ -9,16 +9,24 @@ namespace PritaVel
   using System.Collections.Generic;
   using System.Runtime.InteropServices;
   using System.Threading;
+  using System.Windows.Forms;
 
   [Guid("D472AD1E-8449-11D2-98D8-00105A47FA80")]
   public class BOPOSSDIStandIn : IBOPOSSDI, UCOMIConnectionPointContainer, UCOMIConnectionPoint
   {
     private const int Reconciliation = 12592;
 
+    // The thread that created the control gets its events through this window's messages.
+    private Control window = new Control();
     private Dictionary<int, _IBOPOSSDIEvents> sinks = new Dictionary<int, _IBOPOSSDIEvents>();
     private int nextCookie = 1;
     private int approvedCount;
     private int approvedSum;
+
+    public BOPOSSDIStandIn()
+    {
+      window.CreateControl();
+    }
 
     public short CommPort { get; set; }
     public string CommSettings { get; set; }
@@ -198,19 +206,18 @@ namespace PritaVel
     // as the terminal shows each text, then the receipt and the result.
     private void Complete(string[] display, string receipt, int result)
     {
-      SynchronizationContext context = SynchronizationContext.Current ?? new SynchronizationContext();
       ThreadPool.QueueUserWorkItem(delegate
       {
         foreach (string text in display)
         {
-          context.Post(delegate
+          window.BeginInvoke((MethodInvoker)delegate
           {
             DisplayText = text;
             Raise(delegate(_IBOPOSSDIEvents sink) { sink.OnDisplayText(); });
-          }, null);
+          });
           Thread.Sleep(1000);
         }
-        context.Post(delegate
+        window.BeginInvoke((MethodInvoker)delegate
         {
           PrintText = receipt;
           Raise(delegate(_IBOPOSSDIEvents sink) { sink.OnPrinterText(); });
@@ -218,7 +225,7 @@ namespace PritaVel
           LocalModeIssuer = 0;
           Raise(delegate(_IBOPOSSDIEvents sink) { sink.OnLocalMode((short)result, (short)LocalModeIssuer); });
           Raise(delegate(_IBOPOSSDIEvents sink) { sink.OnLocalMode2(); });
-        }, null);
+        });
       });
     }
 

@@ -29,6 +29,13 @@ namespace Bankterminal.Tests
             return () => steria.On(() => memo.Text).Contains(text);
         }
 
+        static void OpenAdmin(FormThread steria)
+        {
+            steria.Send("Admin", false);
+            Control tools = steria.Find("uxBettermverktoy");
+            steria.WaitFor(() => steria.On(() => tools.Visible), "the admin tools");
+        }
+
         [Fact]
         public void Start_reads_Steria_ini_and_clears_old_exchange_files()
         {
@@ -82,9 +89,7 @@ namespace Bankterminal.Tests
         {
             using (FormThread steria = Start())
             {
-                steria.Send("Admin", false);
-                Control tools = steria.Find("uxBettermverktoy");
-                steria.WaitFor(() => steria.On(() => tools.Visible), "the admin tools");
+                OpenAdmin(steria);
                 steria.Click("uxLukk");
                 Assert.Equal("0", steria.Result());
             }
@@ -110,9 +115,7 @@ namespace Bankterminal.Tests
         {
             using (FormThread steria = Start())
             {
-                steria.Send("Admin", false);
-                Control tools = steria.Find("uxBettermverktoy");
-                steria.WaitFor(() => steria.On(() => tools.Visible), "the admin tools");
+                OpenAdmin(steria);
                 steria.Click("bTestComm");
                 Assert.True(MemoHas(steria, "--- Test : 0 > Returned: OK")());
             }

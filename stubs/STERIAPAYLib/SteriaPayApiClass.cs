@@ -63,15 +63,14 @@ namespace STERIAPAYLib
 			if (!Start()) return I_BANKMODUS;
 
 			string kvittering = navn + "\r\nBELØP: " + amount + "\r\n" + (cashback != 0 ? "UTTAK: " + cashback + "\r\n" : "");
-			new Thread(delegate()
+			Kjør("BELØP: " + amount, kvittering, delegate()
 			{
-				if (Kjør("BELØP: " + amount, kvittering) && (type == 48 || type == 51))
+				if (type == 48 || type == 51)
 				{
 					antall++;
 					sum += amount;
 				}
-				Ferdig();
-			}).Start();
+			});
 			return 0;
 		}
 
@@ -88,15 +87,14 @@ namespace STERIAPAYLib
 			}
 			if (!Start()) return I_BANKMODUS;
 
-			new Thread(delegate()
+			Kjør(navn, navn + "\r\nANTALL KJØP: " + antall + "\r\nSUM: " + sum + "\r\n", delegate()
 			{
-				if (Kjør(navn, navn + "\r\nANTALL KJØP: " + antall + "\r\nSUM: " + sum + "\r\n") && (code == 12592 || code == 12599))
+				if (code == 12592 || code == 12599)
 				{
 					antall = 0;
 					sum = 0;
 				}
-				Ferdig();
-			}).Start();
+			});
 			return 0;
 		}
 
@@ -132,23 +130,23 @@ namespace STERIAPAYLib
 			}
 		}
 
-		// Shows the first text, waits for the card or a cancel, and sets the outcome; true when approved.
-		private bool Kjør(string tekst, string kvittering)
+		// On its own thread: shows the first text, waits for the card or a cancel, sets the outcome,
+		// calls vedGodkjent when approved, leaves bank mode and raises OnSteriaReturn.
+		private void Kjør(string tekst, string kvittering, ThreadStart vedGodkjent)
 		{
-			Vis(tekst);
-			for (int ventet = 0; ventet < VENTETID && !avbrutt; ventet += 100)
-				Thread.Sleep(100);
-			bool godkjent = !avbrutt;
-			Vis(godkjent ? "GODKJENT" : "AVBRUTT");
-			result = godkjent ? GODKJENT : AVVIST;
-			printNormal = kvittering + (godkjent ? "GODKJENT" : "AVBRUTT AV BRUKER");
-			return godkjent;
-		}
-
-		private void Ferdig()
-		{
-			iBankModus = false;
-			if (OnSteriaReturn != null) OnSteriaReturn();
+			new Thread(delegate()
+			{
+				Vis(tekst);
+				for (int ventet = 0; ventet < VENTETID && !avbrutt; ventet += 100)
+					Thread.Sleep(100);
+				bool godkjent = !avbrutt;
+				Vis(godkjent ? "GODKJENT" : "AVBRUTT");
+				result = godkjent ? GODKJENT : AVVIST;
+				printNormal = kvittering + (godkjent ? "GODKJENT" : "AVBRUTT AV BRUKER");
+				if (godkjent) vedGodkjent();
+				iBankModus = false;
+				if (OnSteriaReturn != null) OnSteriaReturn();
+			}).Start();
 		}
 
 		private void Vis(string tekst)

@@ -1,5 +1,4 @@
 using System.IO;
-using System.Windows.Forms;
 using BProxy;
 using Xunit;
 
@@ -15,25 +14,18 @@ namespace Bankterminal.Tests
             return new FormThread(folder, () => new BProxyForm());
         }
 
-        string Run(FormThread bproxy, string command)
-        {
-            bproxy.Send(command, true);
-            return bproxy.Result();
-        }
-
         [Fact]
         public void Purchase_and_cashback_are_approved_with_the_receipt_and_the_terminal_texts_are_shown()
         {
             using (FormThread bproxy = Start())
             {
                 bproxy.Send("OverfBel;250;250", true);
-                Control output = bproxy.Find("OutputBox");
-                bproxy.WaitFor(() => bproxy.On(() => output.Text).Contains("BELØP: 250"), "the amount in the window");
+                bproxy.WaitFor("OutputBox", output => output.Text.Contains("BELØP: 250"));
                 string purchase = bproxy.Result();
                 Assert.StartsWith("0;KJØP\r\n", purchase);
                 Assert.Contains("BELØP: 250", purchase);
 
-                string cashback = Run(bproxy, "OverfBel;100;350");
+                string cashback = bproxy.Run("OverfBel;100;350", true);
                 Assert.StartsWith("0;KJØP MED UTTAK", cashback);
                 Assert.Contains("UTTAK: 250", cashback);
                 Assert.Contains("BELØP: 350", cashback);
@@ -45,8 +37,8 @@ namespace Bankterminal.Tests
         {
             using (FormThread bproxy = Start())
             {
-                Assert.Equal("1", Run(bproxy, "OverfBel;1;2;3"));
-                Assert.Equal("1", Run(bproxy, "OverfBel;0;0"));
+                Assert.Equal("1", bproxy.Run("OverfBel;1;2;3", true));
+                Assert.Equal("1", bproxy.Run("OverfBel;0;0", true));
             }
         }
 
@@ -55,7 +47,7 @@ namespace Bankterminal.Tests
         {
             using (FormThread bproxy = Start())
             {
-                string rejected = Run(bproxy, "OverfBel;100;0");
+                string rejected = bproxy.Run("OverfBel;100;0", true);
                 Assert.StartsWith("1;KJØP\r\n", rejected);
                 Assert.Contains("AVVIST", rejected);
             }
@@ -66,9 +58,9 @@ namespace Bankterminal.Tests
         {
             using (FormThread bproxy = Start())
             {
-                Run(bproxy, "OverfBel;200;200");
-                Run(bproxy, "OverfBel;0;400");
-                string report = Run(bproxy, "Avstemming");
+                bproxy.Run("OverfBel;200;200", true);
+                bproxy.Run("OverfBel;0;400", true);
+                string report = bproxy.Run("Avstemming", true);
                 Assert.StartsWith("0;AVSTEMMING", report);
                 Assert.Contains("ANTALL: 2", report);
                 Assert.Contains("SUM: 600", report);
@@ -81,8 +73,7 @@ namespace Bankterminal.Tests
             using (FormThread bproxy = Start())
             {
                 bproxy.Send("Admin", true);
-                Control gjem = bproxy.Find("btLukk");
-                bproxy.WaitFor(() => bproxy.On(() => gjem.Visible), "the Gjem button");
+                bproxy.WaitFor("btLukk", gjem => gjem.Visible);
                 bproxy.Click("btLukk");
                 Assert.Equal("0", bproxy.Result());
             }

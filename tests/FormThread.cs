@@ -50,6 +50,15 @@ namespace Bankterminal.Tests
 
         public void Click(string name) { Control c = Find(name); On(() => { ((Button)c).PerformClick(); return 0; }); }
 
+        public string Text(string name) { Control c = Find(name); return On(() => c.Text); }
+
+        // Waits until the named control, read on the form's thread, meets the condition.
+        public void WaitFor(string name, Func<Control, bool> condition)
+        {
+            Control c = Find(name);
+            WaitFor(() => On(() => condition(c)), name);
+        }
+
         public void WaitFor(Func<bool> condition, string what)
         {
             DateTime end = DateTime.Now.AddSeconds(20);
@@ -60,7 +69,7 @@ namespace Bankterminal.Tests
             }
         }
 
-        // Writes command.rq as the POS does (touch changes its attributes), waits for result.res and takes it away.
+        // Writes command.rq as the POS does (touch changes its attributes).
         public void Send(string command, bool touch)
         {
             string file = Path.Combine(Folder, "command.rq");
@@ -68,6 +77,7 @@ namespace Bankterminal.Tests
             if (touch) File.SetLastWriteTimeUtc(file, DateTime.UtcNow.AddSeconds(1));
         }
 
+        // Waits for result.res and takes it away.
         public string Result()
         {
             string res = Path.Combine(Folder, "result.res");
@@ -75,6 +85,12 @@ namespace Bankterminal.Tests
             string text = File.ReadAllText(res).TrimEnd('\r', '\n');
             File.Delete(res);
             return text;
+        }
+
+        public string Run(string command, bool touch)
+        {
+            Send(command, touch);
+            return Result();
         }
 
         public void Dispose()

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Windows.Forms;
 using SteriaApp;
 using Xunit;
 
@@ -17,23 +16,10 @@ namespace Bankterminal.Tests
             return new FormThread(area, () => new global::SteriaApp.SteriaApp());
         }
 
-        static string Run(FormThread steria, string command)
-        {
-            steria.Send(command, false);
-            return steria.Result();
-        }
-
-        static Func<bool> MemoHas(FormThread steria, string text)
-        {
-            Control memo = steria.Find("memo");
-            return () => steria.On(() => memo.Text).Contains(text);
-        }
-
         static void OpenAdmin(FormThread steria)
         {
             steria.Send("Admin", false);
-            Control tools = steria.Find("uxBettermverktoy");
-            steria.WaitFor(() => steria.On(() => tools.Visible), "the admin tools");
+            steria.WaitFor("uxBettermverktoy", tools => tools.Visible);
         }
 
         [Fact]
@@ -52,12 +38,12 @@ namespace Bankterminal.Tests
         {
             using (FormThread steria = Start())
             {
-                string purchase = Run(steria, "OverfBel;0;250");
+                string purchase = steria.Run("OverfBel;0;250", false);
                 Assert.StartsWith("0;KJØP", purchase);
                 Assert.Contains("BELØP: 250", purchase);
-                Assert.True(MemoHas(steria, "GODKJENT")());
+                Assert.Contains("GODKJENT", steria.Text("memo"));
 
-                Assert.Equal("1;feil i overfør", Run(steria, "OverfBel;250"));
+                Assert.Equal("1;feil i overfør", steria.Run("OverfBel;250", false));
             }
         }
 
@@ -67,7 +53,7 @@ namespace Bankterminal.Tests
             using (FormThread steria = Start())
             {
                 steria.Send("OverfBel;0;-5", false);
-                steria.WaitFor(MemoHas(steria, "113:Illegal amount"), "the start error");
+                steria.WaitFor("memo", memo => memo.Text.Contains("113:Illegal amount"));
             }
         }
 
@@ -76,8 +62,8 @@ namespace Bankterminal.Tests
         {
             using (FormThread steria = Start())
             {
-                Run(steria, "OverfBel;0;250");
-                string report = Run(steria, "Avstemming");
+                steria.Run("OverfBel;0;250", false);
+                string report = steria.Run("Avstemming", false);
                 Assert.StartsWith("0;AVSTEMMING", report);
                 Assert.Contains("ANTALL KJØP: 1", report);
                 Assert.Contains("SUM: 250", report);
@@ -101,8 +87,7 @@ namespace Bankterminal.Tests
             using (FormThread steria = Start())
             {
                 steria.Send("OverfBel;0;300", false);
-                Control lukk = steria.Find("uxLukk");
-                steria.WaitFor(() => steria.On(() => lukk.Text) == "&Avbryt", "the Avbryt button");
+                steria.WaitFor("uxLukk", lukk => lukk.Text == "&Avbryt");
                 steria.Click("uxLukk");
                 string result = steria.Result();
                 Assert.StartsWith("1;", result);
@@ -117,7 +102,7 @@ namespace Bankterminal.Tests
             {
                 OpenAdmin(steria);
                 steria.Click("bTestComm");
-                Assert.True(MemoHas(steria, "--- Test : 0 > Returned: OK")());
+                Assert.Contains("--- Test : 0 > Returned: OK", steria.Text("memo"));
             }
         }
 

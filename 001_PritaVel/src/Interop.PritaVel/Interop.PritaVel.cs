@@ -365,7 +365,7 @@ namespace PritaVel {
             m_ConnectionPointContainer=((System.Runtime.InteropServices.UCOMIConnectionPointContainer) cpc);
         }
         public void Dispose() {
-            Finalize();
+            ReleaseConnectionPoint();
             System.GC.SuppressFinalize(((System.Object) this));
         }
     }

@@ -32,7 +32,10 @@ namespace PritaVel {
             add { add_OnLocalMode(value); }
             remove { remove_OnLocalMode(value); }
         }
-        public void Finalize() {
+        ~_IBOPOSSDIEvents_EventProvider() {
+            ReleaseConnectionPoint();
+        }
+        private void ReleaseConnectionPoint() {
             lock(this) {
                 if(m_ConnectionPoint != null) {
                     int count = m_aEventSinkHelpers.Count;

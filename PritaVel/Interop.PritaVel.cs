@@ -78,7 +78,7 @@ namespace PritaVel {
             System.Runtime.InteropServices.UCOMIConnectionPoint connectionPoint = null;
             System.Guid eventsGuid = new System.Guid(new byte[] {31,173,114,212,73,132,210,17,152,216,0,16,90,71,250,128});
             m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid,out connectionPoint);
-            m_ConnectionPoint=((connectionPoint) as System.Runtime.InteropServices.UCOMIConnectionPoint);
+            m_ConnectionPoint=connectionPoint;
             m_aEventSinkHelpers=new System.Collections.ArrayList();
         }
         public void add_OnRecvB2B(_IBOPOSSDIEvents_OnRecvB2BEventHandler h) {
@@ -100,11 +100,11 @@ namespace PritaVel {
                 if(0<count) {
                     do {
                         _IBOPOSSDIEvents_SinkHelper sinkHelper = ((_IBOPOSSDIEvents_SinkHelper) m_aEventSinkHelpers[index]);
-                        if((sinkHelper.m_OnRecvB2BDelegate != null)&&(((sinkHelper.m_OnRecvB2BDelegate.Equals(h)?1:0)&255)!=0)) {
+                        if((sinkHelper.m_OnRecvB2BDelegate != null)&&sinkHelper.m_OnRecvB2BDelegate.Equals(h)) {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if(count<=1) {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(((System.Object) m_ConnectionPoint));
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint=null;
                                 m_aEventSinkHelpers=null;
                                 break;
@@ -135,11 +135,11 @@ namespace PritaVel {
                 if(0<count) {
                     do {
                         _IBOPOSSDIEvents_SinkHelper sinkHelper = ((_IBOPOSSDIEvents_SinkHelper) m_aEventSinkHelpers[index]);
-                        if((sinkHelper.m_OnLocalMode2Delegate != null)&&(((sinkHelper.m_OnLocalMode2Delegate.Equals(h)?1:0)&255)!=0)) {
+                        if((sinkHelper.m_OnLocalMode2Delegate != null)&&sinkHelper.m_OnLocalMode2Delegate.Equals(h)) {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if(count<=1) {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(((System.Object) m_ConnectionPoint));
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint=null;
                                 m_aEventSinkHelpers=null;
                                 break;
@@ -170,11 +170,11 @@ namespace PritaVel {
                 if(0<count) {
                     do {
                         _IBOPOSSDIEvents_SinkHelper sinkHelper = ((_IBOPOSSDIEvents_SinkHelper) m_aEventSinkHelpers[index]);
-                        if((sinkHelper.m_OnStatus2Delegate != null)&&(((sinkHelper.m_OnStatus2Delegate.Equals(h)?1:0)&255)!=0)) {
+                        if((sinkHelper.m_OnStatus2Delegate != null)&&sinkHelper.m_OnStatus2Delegate.Equals(h)) {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if(count<=1) {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(((System.Object) m_ConnectionPoint));
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint=null;
                                 m_aEventSinkHelpers=null;
                                 break;
@@ -205,11 +205,11 @@ namespace PritaVel {
                 if(0<count) {
                     do {
                         _IBOPOSSDIEvents_SinkHelper sinkHelper = ((_IBOPOSSDIEvents_SinkHelper) m_aEventSinkHelpers[index]);
-                        if((sinkHelper.m_OnErrorDelegate != null)&&(((sinkHelper.m_OnErrorDelegate.Equals(h)?1:0)&255)!=0)) {
+                        if((sinkHelper.m_OnErrorDelegate != null)&&sinkHelper.m_OnErrorDelegate.Equals(h)) {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if(count<=1) {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(((System.Object) m_ConnectionPoint));
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint=null;
                                 m_aEventSinkHelpers=null;
                                 break;
@@ -240,11 +240,11 @@ namespace PritaVel {
                 if(0<count) {
                     do {
                         _IBOPOSSDIEvents_SinkHelper sinkHelper = ((_IBOPOSSDIEvents_SinkHelper) m_aEventSinkHelpers[index]);
-                        if((sinkHelper.m_OnPrinterTextDelegate != null)&&(((sinkHelper.m_OnPrinterTextDelegate.Equals(h)?1:0)&255)!=0)) {
+                        if((sinkHelper.m_OnPrinterTextDelegate != null)&&sinkHelper.m_OnPrinterTextDelegate.Equals(h)) {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if(count<=1) {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(((System.Object) m_ConnectionPoint));
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint=null;
                                 m_aEventSinkHelpers=null;
                                 break;
@@ -275,11 +275,11 @@ namespace PritaVel {
                 if(0<count) {
                     do {
                         _IBOPOSSDIEvents_SinkHelper sinkHelper = ((_IBOPOSSDIEvents_SinkHelper) m_aEventSinkHelpers[index]);
-                        if((sinkHelper.m_OnStatusDelegate != null)&&(((sinkHelper.m_OnStatusDelegate.Equals(h)?1:0)&255)!=0)) {
+                        if((sinkHelper.m_OnStatusDelegate != null)&&sinkHelper.m_OnStatusDelegate.Equals(h)) {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if(count<=1) {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(((System.Object) m_ConnectionPoint));
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint=null;
                                 m_aEventSinkHelpers=null;
                                 break;
@@ -310,11 +310,11 @@ namespace PritaVel {
                 if(0<count) {
                     do {
                         _IBOPOSSDIEvents_SinkHelper sinkHelper = ((_IBOPOSSDIEvents_SinkHelper) m_aEventSinkHelpers[index]);
-                        if((sinkHelper.m_OnDisplayTextDelegate != null)&&(((sinkHelper.m_OnDisplayTextDelegate.Equals(h)?1:0)&255)!=0)) {
+                        if((sinkHelper.m_OnDisplayTextDelegate != null)&&sinkHelper.m_OnDisplayTextDelegate.Equals(h)) {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if(count<=1) {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(((System.Object) m_ConnectionPoint));
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint=null;
                                 m_aEventSinkHelpers=null;
                                 break;
@@ -345,11 +345,11 @@ namespace PritaVel {
                 if(0<count) {
                     do {
                         _IBOPOSSDIEvents_SinkHelper sinkHelper = ((_IBOPOSSDIEvents_SinkHelper) m_aEventSinkHelpers[index]);
-                        if((sinkHelper.m_OnLocalModeDelegate != null)&&(((sinkHelper.m_OnLocalModeDelegate.Equals(h)?1:0)&255)!=0)) {
+                        if((sinkHelper.m_OnLocalModeDelegate != null)&&sinkHelper.m_OnLocalModeDelegate.Equals(h)) {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if(count<=1) {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(((System.Object) m_ConnectionPoint));
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint=null;
                                 m_aEventSinkHelpers=null;
                                 break;
@@ -366,7 +366,7 @@ namespace PritaVel {
         }
         public void Dispose() {
             ReleaseConnectionPoint();
-            System.GC.SuppressFinalize(((System.Object) this));
+            System.GC.SuppressFinalize(this);
         }
     }
     [System.Runtime.InteropServices.ComImport]

@@ -47,7 +47,7 @@ namespace PritaVel {
                             index++;
                         } while(index<count);
                     }
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(((System.Object) m_ConnectionPoint));
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                     m_ConnectionPoint=null;
                     m_aEventSinkHelpers=null;
                 }

@@ -723,10 +723,9 @@ namespace AxPritaVel
       object[] paramsArray = new object[2];
       paramsArray[0] = amount;
       paramsArray[1] = System.Reflection.Missing.Value;
-      object[] temp0 = paramsArray;
       System.Type type = typeof(PritaVel.IBOPOSSDI);
       System.Reflection.MethodInfo methodInfo = type.GetMethod("Deposit");
-      int returnValue = (int)methodInfo.Invoke(this.ocx, temp0);
+      int returnValue = (int)methodInfo.Invoke(this.ocx, paramsArray);
       return returnValue;
     }
 
@@ -747,10 +746,9 @@ namespace AxPritaVel
       }
       object[] paramsArray = new object[1];
       paramsArray[0] = System.Reflection.Missing.Value;
-      object[] temp0 = paramsArray;
       System.Type type = typeof(PritaVel.IBOPOSSDI);
       System.Reflection.MethodInfo methodInfo = type.GetMethod("Balance");
-      int returnValue = (int)methodInfo.Invoke(this.ocx, temp0);
+      int returnValue = (int)methodInfo.Invoke(this.ocx, paramsArray);
       return returnValue;
     }
 
@@ -772,10 +770,9 @@ namespace AxPritaVel
       object[] paramsArray = new object[2];
       paramsArray[0] = amount;
       paramsArray[1] = System.Reflection.Missing.Value;
-      object[] temp0 = paramsArray;
       System.Type type = typeof(PritaVel.IBOPOSSDI);
       System.Reflection.MethodInfo methodInfo = type.GetMethod("BReturn");
-      int returnValue = (int)methodInfo.Invoke(this.ocx, temp0);
+      int returnValue = (int)methodInfo.Invoke(this.ocx, paramsArray);
       return returnValue;
     }
 
@@ -815,10 +812,9 @@ namespace AxPritaVel
       object[] paramsArray = new object[2];
       paramsArray[0] = amount;
       paramsArray[1] = System.Reflection.Missing.Value;
-      object[] temp0 = paramsArray;
       System.Type type = typeof(PritaVel.IBOPOSSDI);
       System.Reflection.MethodInfo methodInfo = type.GetMethod("Capture");
-      int returnValue = (int)methodInfo.Invoke(this.ocx, temp0);
+      int returnValue = (int)methodInfo.Invoke(this.ocx, paramsArray);
       return returnValue;
     }
 
@@ -840,10 +836,9 @@ namespace AxPritaVel
       object[] paramsArray = new object[2];
       paramsArray[0] = amount;
       paramsArray[1] = System.Reflection.Missing.Value;
-      object[] temp0 = paramsArray;
       System.Type type = typeof(PritaVel.IBOPOSSDI);
       System.Reflection.MethodInfo methodInfo = type.GetMethod("AddTips");
-      int returnValue = (int)methodInfo.Invoke(this.ocx, temp0);
+      int returnValue = (int)methodInfo.Invoke(this.ocx, paramsArray);
       return returnValue;
     }
 
@@ -864,10 +859,9 @@ namespace AxPritaVel
       }
       object[] paramsArray = new object[1];
       paramsArray[0] = System.Reflection.Missing.Value;
-      object[] temp0 = paramsArray;
       System.Type type = typeof(PritaVel.IBOPOSSDI);
       System.Reflection.MethodInfo methodInfo = type.GetMethod("AuthorisationDelete");
-      int returnValue = (int)methodInfo.Invoke(this.ocx, temp0);
+      int returnValue = (int)methodInfo.Invoke(this.ocx, paramsArray);
       return returnValue;
     }
 
@@ -889,10 +883,9 @@ namespace AxPritaVel
       object[] paramsArray = new object[2];
       paramsArray[0] = amount;
       paramsArray[1] = System.Reflection.Missing.Value;
-      object[] temp0 = paramsArray;
       System.Type type = typeof(PritaVel.IBOPOSSDI);
       System.Reflection.MethodInfo methodInfo = type.GetMethod("Authorisation");
-      int returnValue = (int)methodInfo.Invoke(this.ocx, temp0);
+      int returnValue = (int)methodInfo.Invoke(this.ocx, paramsArray);
       return returnValue;
     }
 
@@ -914,10 +907,9 @@ namespace AxPritaVel
       object[] paramsArray = new object[2];
       paramsArray[0] = oP2;
       paramsArray[1] = System.Reflection.Missing.Value;
-      object[] temp0 = paramsArray;
       System.Type type = typeof(PritaVel.IBOPOSSDI);
       System.Reflection.MethodInfo methodInfo = type.GetMethod("DeviceAttribute");
-      int returnValue = (int)methodInfo.Invoke(this.ocx, temp0);
+      int returnValue = (int)methodInfo.Invoke(this.ocx, paramsArray);
       return returnValue;
     }
 
@@ -939,10 +931,9 @@ namespace AxPritaVel
       object[] paramsArray = new object[2];
       paramsArray[0] = admcode;
       paramsArray[1] = System.Reflection.Missing.Value;
-      object[] temp0 = paramsArray;
       System.Type type = typeof(PritaVel.IBOPOSSDI);
       System.Reflection.MethodInfo methodInfo = type.GetMethod("Administration");
-      int returnValue = (int)methodInfo.Invoke(this.ocx, temp0);
+      int returnValue = (int)methodInfo.Invoke(this.ocx, paramsArray);
       return returnValue;
     }
 
@@ -965,10 +956,9 @@ namespace AxPritaVel
       paramsArray[0] = purchaseAmount;
       paramsArray[1] = totalAmount;
       paramsArray[2] = System.Reflection.Missing.Value;
-      object[] temp0 = paramsArray;
       System.Type type = typeof(PritaVel.IBOPOSSDI);
       System.Reflection.MethodInfo methodInfo = type.GetMethod("Cashback");
-      int returnValue = (int)methodInfo.Invoke(this.ocx, temp0);
+      int returnValue = (int)methodInfo.Invoke(this.ocx, paramsArray);
       return returnValue;
     }
 
@@ -990,10 +980,9 @@ namespace AxPritaVel
       object[] paramsArray = new object[2];
       paramsArray[0] = amount;
       paramsArray[1] = System.Reflection.Missing.Value;
-      object[] temp0 = paramsArray;
       System.Type type = typeof(PritaVel.IBOPOSSDI);
       System.Reflection.MethodInfo methodInfo = type.GetMethod("Withdraw");
-      int returnValue = (int)methodInfo.Invoke(this.ocx, temp0);
+      int returnValue = (int)methodInfo.Invoke(this.ocx, paramsArray);
       return returnValue;
     }
 
@@ -1015,10 +1004,9 @@ namespace AxPritaVel
       object[] paramsArray = new object[2];
       paramsArray[0] = amount;
       paramsArray[1] = System.Reflection.Missing.Value;
-      object[] temp0 = paramsArray;
       System.Type type = typeof(PritaVel.IBOPOSSDI);
       System.Reflection.MethodInfo methodInfo = type.GetMethod("Reversal");
-      int returnValue = (int)methodInfo.Invoke(this.ocx, temp0);
+      int returnValue = (int)methodInfo.Invoke(this.ocx, paramsArray);
       return returnValue;
     }
 
@@ -1040,10 +1028,9 @@ namespace AxPritaVel
       object[] paramsArray = new object[2];
       paramsArray[0] = amount;
       paramsArray[1] = System.Reflection.Missing.Value;
-      object[] temp0 = paramsArray;
       System.Type type = typeof(PritaVel.IBOPOSSDI);
       System.Reflection.MethodInfo methodInfo = type.GetMethod("Return");
-      int returnValue = (int)methodInfo.Invoke(this.ocx, temp0);
+      int returnValue = (int)methodInfo.Invoke(this.ocx, paramsArray);
       return returnValue;
     }
 
@@ -1065,10 +1052,9 @@ namespace AxPritaVel
       object[] paramsArray = new object[2];
       paramsArray[0] = amount;
       paramsArray[1] = System.Reflection.Missing.Value;
-      object[] temp0 = paramsArray;
       System.Type type = typeof(PritaVel.IBOPOSSDI);
       System.Reflection.MethodInfo methodInfo = type.GetMethod("Purchase");
-      int returnValue = (int)methodInfo.Invoke(this.ocx, temp0);
+      int returnValue = (int)methodInfo.Invoke(this.ocx, paramsArray);
       return returnValue;
     }
 

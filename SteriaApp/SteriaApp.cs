@@ -90,7 +90,7 @@ namespace SteriaApp
 			base.Dispose( disposing );
 		}
 
-		private void SofieApp_Closing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+		private void SteriaApp_Closing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			if (e.CloseReason != CloseReason.WindowsShutDown)
 			{
@@ -273,7 +273,7 @@ namespace SteriaApp
 			this.Name = "SteriaApp";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "SteriaApp 1.2.0";
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SofieApp_Closing);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SteriaApp_Closing);
 			this.Load += new System.EventHandler(this.SteriaApp_Load);
 			this.Activated += new System.EventHandler(this.SteriaApp_Activated);
 			this.uxBettermverktoy.ResumeLayout(false);
@@ -486,19 +486,19 @@ namespace SteriaApp
 		private void processCommand(string line)
 		{
 			char[] delimiters = ";".ToCharArray();
-			string[] parls = line.Split(delimiters);
+			string[] parts = line.Split(delimiters);
 			Presenter();
-			if (parls[0].Trim() == "OverfBel")
+			if (parts[0].Trim() == "OverfBel")
 			{
-				if (parls.Length != 3)
+				if (parts.Length != 3)
 				{
 					memo.AppendText("Feil i overførkommando\r\n");
 					sendToMelrefen("1", "feil i overfør");
 				}
 				else
 				{
-					int cashback = int.Parse(parls[1]);
-					int beløp = int.Parse(parls[2]);
+					int cashback = int.Parse(parts[1]);
+					int beløp = int.Parse(parts[2]);
 					skjulVedReturn = true;
 					if (beløp > cashback)
 					{
@@ -524,13 +524,13 @@ namespace SteriaApp
 					}
 				}
 			}
-			else if (parls[0].Trim() == "Admin")
+			else if (parts[0].Trim() == "Admin")
 			{
 				memo.Clear();
 				uxBettermverktoy.Visible = true;
 				Presenter();
 			}
-			else if (parls[0].Trim() == "Avstemming")
+			else if (parts[0].Trim() == "Avstemming")
 			{
 				SetInteractiveState(false);
 				skjulVedReturn = true;
@@ -602,12 +602,12 @@ namespace SteriaApp
 		{
 			if (val <= 0)
 				return "Returned: OK";
-			int here = val % 100;
+			int index = val % 100;
 			string str;
-			if (here < 0 || here > 28)
+			if (index < 0 || index > 28)
 				str = "Unknown errorcode";
 			else
-				str = ect[val % 100];
+				str = errorTexts[index];
 			return str;
 		}
 
@@ -655,7 +655,7 @@ namespace SteriaApp
 			return num;
 		}
 
-		private static string[] ect = new string[] {
+		private static string[] errorTexts = new string[] {
 				"Com port not found",
 				"Error during open of com port",
 				"Error during setup of com port",

@@ -354,14 +354,12 @@ namespace SteriaApp
 
 		private void SteriaReturn()
 		{
-			SteriaReturnDelegate dlgt = new SteriaReturnDelegate(steria_OnSteriaReturn);
-			this.BeginInvoke(dlgt);
+			this.BeginInvoke(new SteriaReturnDelegate(steria_OnSteriaReturn));
 		}
 
 		private void SteriaStatus()
 		{
-			SteriaReturnDelegate dlgt = new SteriaReturnDelegate(steria_OnSteriaStatus);
-			this.BeginInvoke(dlgt);
+			this.BeginInvoke(new SteriaReturnDelegate(steria_OnSteriaStatus));
 		}
 #endregion
 
@@ -534,7 +532,7 @@ namespace SteriaApp
 			{
 				SetInteractiveState(false);
 				skjulVedReturn = true;
-				Admin(12592);
+				Admin((short)SECode.AdmCode.Avstemming);
 			}
 			else
 			{

@@ -123,8 +123,8 @@ using System.Windows.Forms;
 			this.notifyIcon.Icon = ((System.Drawing.Icon)(resources.GetObject("notifyIcon.Icon")));
 			this.notifyIcon.Text = "Bankterminal";
 			this.notifyIcon.Visible = true;
-			this.notifyIcon.DoubleClick += new System.EventHandler(this.notifyIcon1_DoubleClick);
-			this.notifyIcon.Click += new System.EventHandler(this.notifyIcon1_Click);
+			this.notifyIcon.DoubleClick += new System.EventHandler(this.notifyIcon_DoubleClick);
+			this.notifyIcon.Click += new System.EventHandler(this.notifyIcon_Click);
 			// 
 			// contextMenu
 			// 
@@ -135,7 +135,7 @@ using System.Windows.Forms;
 			// 
 			this.menuItem1.Index = 0;
 			this.menuItem1.Text = "Avslutt BProxy";
-			this.menuItem1.Click += new System.EventHandler(this.menuItem1_Click_1);
+			this.menuItem1.Click += new System.EventHandler(this.menuItem1_Click);
 			// 
 			// btLukk
 			// 
@@ -175,10 +175,10 @@ using System.Windows.Forms;
 		[STAThread]
 		static void Main( ) 
 		{
-            bool MutexCreated = true;
-            bool MutexAboveZero;
-            System.Threading.Mutex Mutex = new System.Threading.Mutex(MutexCreated, "BProxy", out MutexAboveZero);
-            if (MutexCreated && MutexAboveZero)
+            bool OwnMutex = true;
+            bool MutexCreated;
+            System.Threading.Mutex Mutex = new System.Threading.Mutex(OwnMutex, "BProxy", out MutexCreated);
+            if (OwnMutex && MutexCreated)
             {
 			    Application.Run(new BProxyForm());		
                 GC.KeepAlive(Mutex);
@@ -382,7 +382,7 @@ using System.Windows.Forms;
             }
 		}
 
-        private void notifyIcon1_DoubleClick(object sender, System.EventArgs e) 
+        private void notifyIcon_DoubleClick(object sender, System.EventArgs e) 
         {
             this.Show();
             // For the benefit of task bar display
@@ -398,7 +398,7 @@ using System.Windows.Forms;
             }
         }
 
-        private void notifyIcon1_Click(object sender, System.EventArgs e)
+        private void notifyIcon_Click(object sender, System.EventArgs e)
         {
      	    // Show the form when the user clicks on the notify icon.
             this.Show();
@@ -407,7 +407,7 @@ using System.Windows.Forms;
         }
 
 
-        private void menuItem1_Click_1(object sender, System.EventArgs e)
+        private void menuItem1_Click(object sender, System.EventArgs e)
         {
             // Close the form, which closes the application.
             Application.Exit();		

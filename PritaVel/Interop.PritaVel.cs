@@ -40,9 +40,9 @@ namespace PritaVel {
                 return;
             }
         }
-        public void OnStatus(short a) {
+        public void OnStatus(short Status) {
             if (m_OnStatusDelegate != null) {
-                m_OnStatusDelegate(a);
+                m_OnStatusDelegate(Status);
                 return;
             }
         }
@@ -52,9 +52,9 @@ namespace PritaVel {
                 return;
             }
         }
-        public void OnLocalMode(short a,short b) {
+        public void OnLocalMode(short Result,short IssuerID) {
             if (m_OnLocalModeDelegate != null) {
-                m_OnLocalModeDelegate(a,b);
+                m_OnLocalModeDelegate(Result,IssuerID);
                 return;
             }
         }

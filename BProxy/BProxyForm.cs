@@ -264,6 +264,7 @@ using System.Windows.Forms;
             {
                 MessageBox.Show("Result file already exists, out of sync!");
                 Application.Exit();
+                return;
             }
             StreamWriter SW = File.CreateText(Path.Combine(BoposFolder, "result.res"));
             SW.WriteLine(Result.ToString() + (PrinterText.Length > 0 ? ";" : "") + PrinterText);

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Windows.Forms;
 using BProxy;
 using Xunit;
 
@@ -39,6 +40,22 @@ namespace Bankterminal.Tests
             {
                 Assert.Equal("1", bproxy.Run("OverfBel;1;2;3", true));
                 Assert.Equal("1", bproxy.Run("OverfBel;0;0", true));
+            }
+        }
+
+        [Fact]
+        public void A_result_file_the_POS_has_not_taken_is_kept_with_its_command()
+        {
+            using (FormThread bproxy = Start())
+            {
+                string res = Path.Combine(bproxy.Folder, "result.res");
+                File.WriteAllText(res, "0;KJØP");
+                bproxy.Send("OverfBel;250;250", true);
+                bproxy.Answer(DialogResult.OK);   // "Result file already exists, out of sync!"
+                bproxy.Answer(DialogResult.No);   // "Avslutte likevel?": BProxy stays
+                bproxy.WaitFor("OutputBox", output => output.Text == "");
+                Assert.Equal("0;KJØP", File.ReadAllText(res));
+                Assert.True(File.Exists(Path.Combine(bproxy.Folder, "command.rq")));
             }
         }
 

@@ -52,6 +52,17 @@ namespace Bankterminal.Tests
 
         public string Text(string name) { Control c = Find(name); return On(() => c.Text); }
 
+        // Waits for the message box that the form shows over itself and answers it.
+        public void Answer(DialogResult answer)
+        {
+            WaitFor(() => On(() =>
+            {
+                foreach (Form box in Application.OpenForms)
+                    if (box != form) { box.DialogResult = answer; return true; }
+                return false;
+            }), "a message box");
+        }
+
         // Waits until the named control, read on the form's thread, meets the condition.
         public void WaitFor(string name, Func<Control, bool> condition)
         {

@@ -498,7 +498,7 @@ namespace SteriaApp
 					int cashback = int.Parse(parts[1]);
 					int beløp = int.Parse(parts[2]);
 					skjulVedReturn = true;
-					if (beløp > cashback)
+					if (cashback != 0 && beløp > cashback)
 					{
 						SetInteractiveState(false);
 						int val = steria.startTransaction(TRANS_KJOP_MED_UTTAK, beløp, cashback, MODUS_NORMAL);

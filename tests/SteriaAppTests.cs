@@ -39,7 +39,7 @@ namespace Bankterminal.Tests
             using (FormThread steria = Start())
             {
                 string purchase = steria.Run("OverfBel;0;250", false);
-                Assert.StartsWith("0;KJØP", purchase);
+                Assert.StartsWith("0;KJØP\r\n", purchase);
                 Assert.Contains("BELØP: 250", purchase);
                 Assert.Contains("GODKJENT", steria.Text("memo"));
 

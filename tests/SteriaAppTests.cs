@@ -19,7 +19,7 @@ namespace Bankterminal.Tests
         static void OpenAdmin(FormThread steria)
         {
             steria.Send("Admin", false);
-            steria.WaitFor("uxBettermverktoy", tools => tools.Visible);
+            steria.WaitFor("uxBettermverktoy", tools => tools.Visible && tools.FindForm().TopMost);   // shown by the command
         }
 
         [Fact]

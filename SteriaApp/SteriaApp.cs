@@ -293,6 +293,12 @@ namespace SteriaApp
 			{
 				memo.AppendText("Feil fra steria.startAdmin: \r\n" + ret + " : " + SECode.Error2Descr(ret) + "\r\n\r\n");
 				SetInteractiveState(true);
+				if (skjulVedReturn && ret != 114)
+				{
+					skjulVedReturn = false;
+					sendToMelrefen("1", ret + ":" + SECode.Error2Descr(ret));
+					Skjul();
+				}
 			}
 		}
 
